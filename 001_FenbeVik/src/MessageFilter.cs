@@ -1,0 +1,43 @@
+using System.Windows.Forms;
+
+namespace FenbeVik
+{
+    public class MessageFilter : IMessageFilter
+    {
+        #region IMessageFilter 멤버
+
+        bool System.Windows.Forms.IMessageFilter.PreFilterMessage(ref Message m)
+        {
+            try
+            {
+                if (m.Msg != 0x100 /*WM_KEYDOWN*/)
+                    return false;
+
+                // Only this exact LParam value is handled. Every other key, and every message
+                // except WM_KEYDOWN, passes through unchanged.
+                if (m.LParam.ToInt32() == 65537)  //esc 
+                {
+                    Main frmMain = Main.GetMain as Main;
+                    Form frm = frmMain.GetForm();
+                    // Returning true swallows the key, but only while the current form is the
+                    // loading screen.
+                    if (frm is Loading)
+                    {
+                        Loading cfrm = frm as Loading;
+                        // Result is set before IsClose, so the value is already in place when the
+                        // form closes.
+                        cfrm.Result = -10;
+
+                        cfrm.IsClose();
+                        return true;
+                    }
+                }
+            }
+            catch { }
+
+            return false;
+        }
+
+        #endregion
+    }
+}
