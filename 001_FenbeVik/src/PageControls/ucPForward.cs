@@ -87,7 +87,7 @@ namespace FenbeVik.PageControls
             this.plTitle = new System.Windows.Forms.Panel();
             this.pbPortNo = new System.Windows.Forms.PictureBox();
             this.pbItemText = new System.Windows.Forms.PictureBox();
-            this.pControl = new FenbeVik.PageMoveControl();
+            this.pControl = new FenbeVik.PageControls.PageMoveControl();
             this.plCenter.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbCompleteText2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbIcon1)).BeginInit();

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace FenbeVik.imgColtrol
+{
+    // SKELETON (issue 5 fills it)
+    public class imgButton2 : UserControl
+    {
+    }
+}
