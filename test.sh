@@ -8,4 +8,10 @@ flock 9
 dotnet build tests/Tests.csproj -nologo -v q
 export MONO_IOMAP=all
 cd tests/bin
-xvfb-run -a mono xunit.console.exe Tests.dll -parallel none "$@"
+set +e
+xvfb-run -a mono xunit.console.exe Tests.dll -parallel none "$@" | tee xunit.out
+rc=${PIPESTATUS[0]}
+# The plain closing line: "N passed, N failed".
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' xunit.out |
+  awk '{ printf "%d passed, %d failed, %d skipped\n", $1 - $2 - $3 - $4, $2 + $3, $4 }'
+exit $rc
