@@ -9,7 +9,7 @@ dotnet build tests/Tests.csproj -nologo -v q
 export MONO_IOMAP=all
 cd tests/bin
 set +e
-xvfb-run -a mono xunit.console.exe Tests.dll -parallel none "$@" | tee xunit.out
+xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -parallel none "$@" | tee xunit.out
 rc=${PIPESTATUS[0]}
 # The plain closing line: "N passed, N failed".
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' xunit.out |

@@ -3,12 +3,16 @@ using System.Windows.Forms;
 
 namespace FenbeVik
 {
-    // SKELETON (issue 5 fills it)
     static class Program
     {
+        /// <summary>
+        /// The wizard runs as long as its main window; Main.FormCloseing ends it.
+        /// </summary>
         [STAThread]
         static void Main()
         {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new Main());
         }
     }

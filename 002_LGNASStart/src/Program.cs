@@ -19,7 +19,7 @@ namespace LGNASStart
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Process[] ps = System.Diagnostics.Process.GetProcessesByName("LGNASStart");
+            Process[] ps = csProcess.GetProcessesByName("LGNASStart");
             foreach (Process p in ps)
             {
                 if (p.Id != System.Diagnostics.Process.GetCurrentProcess().Id && p.SessionId == System.Diagnostics.Process.GetCurrentProcess().SessionId)
@@ -120,9 +120,9 @@ namespace LGNASStart
                         csLog.writeLog(0, "LGNASRename", "live");
                         return;
                     }
-                    else if (oCsProcess.Find_ProcessByName("LGNASUupate"))
+                    else if (oCsProcess.Find_ProcessByName("LGNASUpdate"))
                     {
-                        csLog.writeLog(0, "LGNASUupate", "live");
+                        csLog.writeLog(0, "LGNASUpdate", "live");
                         return;
                     }
                     else if (oCsProcess.Find_ProcessByName("LGNASInsW"))

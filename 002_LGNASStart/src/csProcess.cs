@@ -72,7 +72,8 @@ namespace LGNASStart
                 Process oProcess = new Process();
                 if (File.Exists(sPath))
                 {
-                    oProcess.StartInfo.FileName = sPath;
+                    // Off Windows a "\" path would give the started program the wrong base folder.
+                    oProcess.StartInfo.FileName = sPath.Replace('\\', Path.DirectorySeparatorChar);
                     if (sSilent.Trim() != "")
                     {
                         oProcess.StartInfo.Arguments = " " + sSilent;
@@ -106,11 +107,49 @@ namespace LGNASStart
         public bool Find_ProcessByName(string sPName)
         {
             bool bResult = false;
-            if (Process.GetProcessesByName(sPName).Length >= 1)
+            if (GetProcessesByName(sPName).Length >= 1)
             {
                 bResult = true;
             }
             return bResult;
+        }
+
+        /// <summary>
+        /// Process.GetProcessesByName. Under Mono another managed program is named "mono-sgen",
+        /// so there the processes whose command line runs "&lt;sPName&gt;.exe" are added.
+        /// </summary>
+        public static Process[] GetProcessesByName(string sPName)
+        {
+            Process[] oPros = Process.GetProcessesByName(sPName);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT || !Directory.Exists("/proc"))
+            {
+                return oPros;
+            }
+            System.Collections.Generic.List<Process> oList = new System.Collections.Generic.List<Process>(oPros);
+            foreach (string sDir in Directory.GetDirectories("/proc"))
+            {
+                try
+                {
+                    int iPid;
+                    if (!int.TryParse(Path.GetFileName(sDir), out iPid) || oList.Exists(p => p.Id == iPid))
+                    {
+                        continue;
+                    }
+                    string[] sArgs = File.ReadAllText(sDir + "/cmdline").Split('\0');
+                    for (int i = 1; i < sArgs.Length; i++)
+                    {
+                        if (string.Equals(Path.GetFileName(sArgs[i].Replace('\\', '/')), sPName + ".exe", StringComparison.OrdinalIgnoreCase))
+                        {
+                            oList.Add(Process.GetProcessById(iPid));
+                            break;
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                }
+            }
+            return oList.ToArray();
         }
 
         /// <summary>

@@ -222,18 +222,18 @@ namespace LGNASStart
 				this.strDiscriptionFile = System.Environment.CurrentDirectory + "\\XML\\lgniw_lang_" + csInfo.UserLangString + ".xml";
 				// The background image sets the window size. A missing image file throws, and the
 				// exception is logged and rethrown below.
-				Bitmap bitmap = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_back.png");
+				Bitmap bitmap = new Bitmap(System.Environment.CurrentDirectory + "/images/up_back.png");
                 this.Width = bitmap.Width;
 				this.Height = bitmap.Height;
 				this.BackgroundImage = bitmap;
-				this.picClose.Image = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_finish.png");
+				this.picClose.Image = new Bitmap(System.Environment.CurrentDirectory + "/images/up_finish.png");
                 this.picClose.Left = 410;
 				this.picClose.Top = 5;
-				this.picCloseOver.Image = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_finish_over.png");
+				this.picCloseOver.Image = new Bitmap(System.Environment.CurrentDirectory + "/images/up_finish_over.png");
                 this.picCloseOver.Left = 410;
 				this.picCloseOver.Top = 5;
 				this.picCloseOver.Visible = false;
-				this.picLog.Image = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_icon.png");
+				this.picLog.Image = new Bitmap(System.Environment.CurrentDirectory + "/images/up_icon.png");
 				this.picLog.Left = 15;
 				this.picLog.Top = 14;
 				LGNASLog.csLog.writeLog(0, "frmMain_Load()", "start 1");
@@ -262,17 +262,17 @@ namespace LGNASStart
 				this.lblUpdateVersion.Top = 123;
 				this.lblUpdateVersion.Font = new System.Drawing.Font(csInfo.FontName, 10f);
 				this.lblUpdateVersion.ForeColor = Color.FromArgb(255, 255, 255);
-				Bitmap bitmap2 = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_arrow.png");
+				Bitmap bitmap2 = new Bitmap(System.Environment.CurrentDirectory + "/images/up_arrow.png");
 				this.picArrow.Image = bitmap2;
 				// Integer halves: width 438 and arrow 41 give 219 - 20 = 199.
 				this.picArrow.Left = this.Width / 2 - bitmap2.Width / 2;
 				this.picArrow.Top = 129;
-				this.picButton.Image = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_OK.png");
+				this.picButton.Image = new Bitmap(System.Environment.CurrentDirectory + "/images/up_OK.png");
 				this.picButton.Left = 185;
 				this.picButton.Top = 161;
 				// The hover image sits exactly over the normal button so swapping visibility looks
 				// like one control changing state.
-				this.picButton_up.Image = new Bitmap(System.Environment.CurrentDirectory + "\\images\\up_OK_over.png");
+				this.picButton_up.Image = new Bitmap(System.Environment.CurrentDirectory + "/images/up_OK_over.png");
 				this.picButton_up.Left = 185;
 				this.picButton_up.Top = 161;
                 this.picButton_up.Visible = false;
@@ -338,7 +338,8 @@ namespace LGNASStart
 			// picCloseOver's MouseLeave.
 			this.picCloseOver.Visible = true;
 			this.picClose.Visible = false;
-			System.Windows.Forms.Application.DoEvents();
+			// Repaints without pumping messages: DoEvents here swallowed the click and the quit under Mono.
+			this.Update();
 		}
 
 		private void picCloseOver_MouseLeave(object sender, EventArgs e)
@@ -346,7 +347,7 @@ namespace LGNASStart
 			base.Cursor = Cursors.Arrow;
 			this.picCloseOver.Visible = false;
 			this.picClose.Visible = true;
-			System.Windows.Forms.Application.DoEvents();
+			this.Update();
 		}
 
 		/// <summary>
@@ -388,7 +389,7 @@ namespace LGNASStart
 			base.Cursor = Cursors.Hand;
 			this.picButton_up.Visible = true;
 			this.picButton.Visible = false;
-			System.Windows.Forms.Application.DoEvents();
+			this.Update();
 		}
 
 		private void picButton_up_Paint(object sender, PaintEventArgs e)
@@ -403,7 +404,7 @@ namespace LGNASStart
 			base.Cursor = Cursors.Arrow;
 			this.picButton.Visible = true;
 			this.picButton_up.Visible = false;
-			System.Windows.Forms.Application.DoEvents();
+			this.Update();
 		}
 
 		private void picButton_up_Click(object sender, EventArgs e)

@@ -34,7 +34,7 @@ namespace libNasUtils
                 // Background then gives "C:\Tool\Images\bg.png".
                 if (subPath == "")
                 {
-                    subPath = string.Format("{0}\\Images\\", Application.StartupPath);
+                    subPath = string.Format("{0}/Images/", Application.StartupPath);
                 }
                 return subPath;
             }

@@ -404,7 +404,7 @@ namespace FenbeVik.PageControls
             csGraphic.DrawString(sender as PictureBox, e.Graphics, csXmlData.GetLangXml("ucddnssetting", "textbox_3"), 12, Color.Black, 139, 201);
             csGraphic.DrawString(sender as PictureBox, e.Graphics, csXmlData.GetLangXml("ucddnssetting", "textbox_5"), 12, Color.Black, 139, 294);
             csGraphic.DrawString(sender as PictureBox, e.Graphics, csXmlData.GetLangXml("ucddnssetting", "textbox_4"), 12, Color.Black, 139, 324);
-            csGraphic.DrawString(sender as PictureBox, e.Graphics, ".dyndomain.example", 12, Color.Black, 528, 140);
+            csGraphic.DrawString(sender as PictureBox, e.Graphics, ".nasddns.example", 12, Color.Black, 528, 140);
         }
     }
 }

@@ -72,6 +72,7 @@ namespace FenbeVik.PageControls
             // this page.
             this.pControl.btnNext.Enabled = false;
             this.pControl.btnPrev.Enabled = false;
+            this.pControl.btnReStart.Visible = true;
 
             // Must run after InitializeComponent because it changes designer-created controls.
             // CheckList is read only once, at construction.
