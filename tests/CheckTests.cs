@@ -23,7 +23,7 @@ namespace Tests
 
         /// <summary>
         /// The message loop is run here rather than by Application.Run: when the test domain
-        /// unloads, the loop ends first, so no thread abort reaches Main, whose closing ends the
+        /// unloads or the process exits, the loop ends first, so no thread abort reaches Main, whose closing ends the
         /// process. An exception in a page's handler is written out instead of closing Main.
         /// </summary>
         public static Main Window
@@ -55,11 +55,13 @@ namespace Tests
                     });
                     t.IsBackground = true;
                     t.SetApartmentState(ApartmentState.STA);
-                    AppDomain.CurrentDomain.DomainUnload += (s, e) =>
+                    EventHandler stop = (s, e) =>
                     {
                         stopping = true;
                         t.Join(5000);
                     };
+                    AppDomain.CurrentDomain.DomainUnload += stop;
+                    AppDomain.CurrentDomain.ProcessExit += stop;
                     t.Start();
                     ready.WaitOne(20000);
                 }
@@ -302,24 +304,6 @@ namespace Tests
         private readonly string hosts = System.IO.Path.GetTempFileName();
         private readonly NasDevice.csNasDevices nas;
         private readonly PortCheck.csPortCheckServer portCheck;
-
-        /// <summary>
-        /// Under Mono in xunit's test domain (no entry assembly) the generated Settings class reads
-        /// its defaults, not Tests.dll.config, and the first SOAP client swaps the configuration for
-        /// System.Web's, after which appSettings read null. The BlPort URL is taken from the config
-        /// and the client configuration put back, so every address stays the configured one.
-        /// </summary>
-        static CheckNasTests()
-        {
-            FieldInfo config = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object client = config.GetValue(null);
-            var section = (System.Configuration.ClientSettingsSection)System.Configuration.ConfigurationManager.GetSection("applicationSettings/libNasUtils.Properties.Settings");
-            string url = section.Settings.Get("libNasUtils_BlPort_blport").Value.ValueXml.InnerText;
-            new libNasUtils.BlPort.PortState().Dispose();
-            config.SetValue(null, client);
-            var settings = (System.Configuration.SettingsBase)typeof(csNetwork).Assembly.GetType("libNasUtils.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings["libNasUtils_BlPort_blport"] = url;
-        }
 
         public CheckNasTests()
         {

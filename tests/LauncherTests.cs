@@ -29,7 +29,8 @@ namespace Tests
 
         private static readonly Lazy<string> FakeExe = new Lazy<string>(() =>
         {
-            string exe = Path.Combine(Path.GetTempPath(), "lgnas-fake-" + Guid.NewGuid().ToString("N") + ".exe");
+            string exe = Path.Combine(Path.GetTempPath(), "lgnas-launcher-standin.exe");
+            if (File.Exists(exe)) { return exe; }
             CompilerResults cr = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
                 new CompilerParameters { GenerateExecutable = true, OutputAssembly = exe },
                 "class P { static void Main(string[] a) { if (a.Length > 0 && a[0] == \"wait\") { System.Threading.Thread.Sleep(30000); return; }"

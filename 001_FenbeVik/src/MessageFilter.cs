@@ -13,9 +13,9 @@ namespace FenbeVik
                 if (m.Msg != 0x100 /*WM_KEYDOWN*/)
                     return false;
 
-                // Only this exact LParam value is handled. Every other key, and every message
-                // except WM_KEYDOWN, passes through unchanged.
-                if (m.LParam.ToInt32() == 65537)  //esc 
+                // Only Esc is handled (by its key code: the LParam scan code differs under Mono).
+                // Every other key, and every message except WM_KEYDOWN, passes through unchanged.
+                if (m.WParam.ToInt32() == (int)Keys.Escape)  //esc 
                 {
                     Main frmMain = Main.GetMain as Main;
                     Form frm = frmMain.GetForm();

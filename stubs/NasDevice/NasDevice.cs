@@ -107,11 +107,11 @@ namespace NasDevice
 
         public void Start()
         {
-            searchUdp = new UdpClient(search);
+            searchUdp = Bind(search);
             Listen(searchUdp, null);
             foreach (csDevice d in Devices)
             {
-                d.Udp = new UdpClient(new IPEndPoint(IPAddress.Parse(d.Address), search.Port));
+                d.Udp = Bind(new IPEndPoint(IPAddress.Parse(d.Address), search.Port));
                 Listen(d.Udp, d);
                 SetPort(d, d.HttpPort, true);
                 SetPort(d, d.FtpPort, d.Ftp);
@@ -131,6 +131,18 @@ namespace NasDevice
                 foreach (TcpListener l in d.Open.Values) l.Stop();
                 d.Open.Clear();
             }
+        }
+
+        /// <summary>
+        /// Mono's UdpClient(endpoint) would share the port with a second stand-in without a word;
+        /// a second one fails here instead.
+        /// </summary>
+        private static UdpClient Bind(IPEndPoint endPoint)
+        {
+            UdpClient udp = new UdpClient(AddressFamily.InterNetwork);
+            udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+            udp.Client.Bind(endPoint);
+            return udp;
         }
 
         private void Listen(UdpClient udp, csDevice device)
