@@ -116,7 +116,7 @@ namespace LGNASStart
 
         /// <summary>
         /// Process.GetProcessesByName. Under Mono another managed program is named "mono-sgen",
-        /// so there the processes whose command line runs "&lt;sPName&gt;.exe" are added.
+        /// so there the mono processes whose command line runs "&lt;sPName&gt;.exe" are added.
         /// </summary>
         public static Process[] GetProcessesByName(string sPName)
         {
@@ -131,7 +131,8 @@ namespace LGNASStart
                 try
                 {
                     int iPid;
-                    if (!int.TryParse(Path.GetFileName(sDir), out iPid) || oList.Exists(p => p.Id == iPid))
+                    if (!int.TryParse(Path.GetFileName(sDir), out iPid) || oList.Exists(p => p.Id == iPid)
+                        || !File.ReadAllText(sDir + "/comm").StartsWith("mono"))
                     {
                         continue;
                     }

@@ -1,3 +1,4 @@
+// Stand-in for the third-party IP address box (IPAddressControlLib.IPAddressControl), which no registry serves.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
