@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using LGNASLog;
 
 namespace LGNASUpdate
@@ -23,14 +22,7 @@ namespace LGNASUpdate
         /// </summary>
         public static string UserLangString
         {
-            get
-            {
-                if (!string.IsNullOrEmpty(UserLang) && File.Exists(Environment.CurrentDirectory + @"\XML\lgniw_lang_" + UserLang + ".xml"))
-                {
-                    return UserLang;
-                }
-                return "Eng";
-            }
+            get { return LGNASLog.csCommon.g_Get_LangString(UserLang); }
         }
 
         /// <summary>
@@ -38,7 +30,7 @@ namespace LGNASUpdate
         /// </summary>
         public static string FontName
         {
-            get { return "맑은 고딕"; }
+            get { return libNasUtils.csNasInfo.FontName; }
         }
 
         /// <summary>

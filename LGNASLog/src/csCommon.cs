@@ -17,6 +17,19 @@ namespace LGNASLog
     {
         private const string ROOT = ".//";
 
+        /// <summary>
+        /// The language of the language file XML\lgniw_lang_*.xml in the current directory: the
+        /// user's language when its file exists, else "Eng".
+        /// </summary>
+        public static string g_Get_LangString(string sUserLang)
+        {
+            if (!string.IsNullOrEmpty(sUserLang) && System.IO.File.Exists(Environment.CurrentDirectory + @"\XML\lgniw_lang_" + sUserLang + ".xml"))
+            {
+                return sUserLang;
+            }
+            return "Eng";
+        }
+
         private static bool IsWindows
         {
             get { return Environment.OSVersion.Platform == PlatformID.Win32NT; }
