@@ -15,7 +15,7 @@ namespace Tests
             Assert.True(csLog.CreateLogFile());
             string path = csNasInfo.LogPath;
             Assert.StartsWith(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), path.Replace('\\', '/'));
-            Assert.Contains("/LGNASINSW/Log/Main/LGNASINSW_", path.Replace('\\', '/'));
+            Assert.Contains("/LGNASInsW/Log/Main/LGNASINSW_", path.Replace('\\', '/'));
 
             csLog.LogWriter("test", "content");
             csLog.EndLogData();
@@ -30,7 +30,7 @@ namespace Tests
         [Fact]
         public void CreateLogFileKeepsOnlyTheTenNewestLogs()
         {
-            string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/LGNASINSW/Log/Main/";
+            string dir = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "/LGNASInsW/Log/Main/";
             Directory.CreateDirectory(dir);
             for (int i = 0; i < 12; i++)
             {

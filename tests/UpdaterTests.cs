@@ -112,13 +112,13 @@ namespace Tests
                 FieldInfo received = typeof(frmMain).GetField("dTotalReceiveSize", BindingFlags.Instance | BindingFlags.NonPublic);
                 Thread clicker = new Thread(() =>
                 {
-                    while ((double)received.GetValue(form) == 0) { Thread.Sleep(5); }
+                    for (int i = 0; i < 2000 && (double)received.GetValue(form) == 0; i++) { Thread.Sleep(5); }
                     form.BeginInvoke((Action)(() => Call(form, "picClose_Click", form, EventArgs.Empty)));
                 });
                 clicker.Start();
                 Call(form, "UpdateStart");
                 clicker.Join();
-                Assert.True((double)received.GetValue(form) < 4 << 20);
+                Assert.InRange((double)received.GetValue(form), 1, (4 << 20) - 1);
             }
 
             Assert.Null(Read("big.bin"));
