@@ -153,7 +153,13 @@ namespace Tests
             string log = File.ReadAllText(csLog.LogFile(0));
             Assert.Contains("Update check : False", log);
             Assert.Contains("AppExit() : False,False,True", log);
+            Assert.Contains("AppExit() LGNASInsW : True", log);
             Assert.Null(Started("LGNASUpdate", 0));
+
+            // Without the wizard nothing is started, and the log says so.
+            File.Delete(Path.Combine(app, "LGNASInsW.exe"));
+            RunMain();
+            Assert.Contains("AppExit() LGNASInsW : False", File.ReadAllText(csLog.LogFile(0)));
         }
 
         [Fact]

@@ -79,7 +79,7 @@ namespace LGNASStart
                         csLog.writeSystemInfo(0, "DataPath", csInfo.DataPath);
                     }
 
-                    csInfo.NowTime = System.DateTime.Now.ToString("yyMMddhhmmss");
+                    csInfo.NowTime = System.DateTime.Now.ToString("yyMMddHHmmss");
                     csInfo.UserLang = csCom.g_Get_UserSelectedLanguage();
                     csLog.writeSystemInfo(0, "NowTime", csInfo.NowTime);
                     csLog.writeSystemInfo(0, "UserLang", csInfo.UserLang);

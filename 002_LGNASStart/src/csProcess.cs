@@ -89,9 +89,9 @@ namespace LGNASStart
                             System.Windows.Forms.Application.DoEvents();
                         }
                     }
+                    bResult = true;
                 }
-
-                bResult = true;
+                oProcess.Dispose();
             }
             catch (Exception ex)
             {
@@ -188,7 +188,7 @@ namespace LGNASStart
         /// </summary>
         public bool executeFileRightChange(string strPath)
         {
-            
+            bool bResult = false;
             try
             {
                 if (File.Exists(strPath))
@@ -201,19 +201,24 @@ namespace LGNASStart
                     oProcess.WaitForExit();
                     if (oProcess.ExitCode == 0)
                     {
+                        // Full control goes to the user who now owns the file, not to every user.
                         Process oGrant = new Process();
                         oGrant.StartInfo.FileName = "icacls.exe";
-                        oGrant.StartInfo.Arguments = "\"" + strPath + "\" /grant everyone:f";
+                        oGrant.StartInfo.Arguments = "\"" + strPath + "\" /grant \"" + Environment.UserDomainName + "\\" + Environment.UserName + ":F\"";
                         oGrant.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         oGrant.Start();
+                        oGrant.WaitForExit();
+                        bResult = oGrant.ExitCode == 0;
+                        oGrant.Dispose();
                     }
+                    oProcess.Dispose();
                 }
             }
             catch (Exception ex)
             {
 
             }
-            return true;
+            return bResult;
         }
     }
 }

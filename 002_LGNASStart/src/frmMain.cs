@@ -45,9 +45,10 @@ namespace LGNASStart
 		{
 			this.InitializeComponent();
 			// Presses the left Windows key and M (virtual-key 77), the shell shortcut that
-			// minimizes open windows, then releases the Windows key with flag 2 (KEYEVENTF_KEYUP).
+			// minimizes open windows, then releases both keys with flag 2 (KEYEVENTF_KEYUP).
 			frmMain.keybd_event(91, 0, 0, 0);
 			frmMain.keybd_event(77, 0, 0, 0);
+			frmMain.keybd_event(77, 0, 2, 0);
 			frmMain.keybd_event(91, 0, 2, 0);
 			LGNASLog.csLog.writeLog(0, "frmMain()", "end");
 		}
@@ -326,7 +327,7 @@ namespace LGNASStart
 			float width = g.MeasureString(text, font).Width;
 			float height = g.MeasureString(text, font).Height;
 			System.Drawing.Brush brush = new SolidBrush(color);
-			g.DrawString(text, new System.Drawing.Font(csInfo.FontName, (float)fontSize, FontStyle.Regular, GraphicsUnit.Pixel), brush, (float)(pic.Width / 2 - (int)(width / 2f)), (float)(pic.Height / 2 - (int)(height / 2f) - 2));
+			g.DrawString(text, font, brush, (float)(pic.Width / 2 - (int)(width / 2f)), (float)(pic.Height / 2 - (int)(height / 2f) - 2));
 			brush.Dispose();
 			font.Dispose();
 		}
@@ -434,7 +435,7 @@ namespace LGNASStart
 			float width = g.MeasureString(text, font).Width;
 			float height = g.MeasureString(text, font).Height;
 			System.Drawing.Brush brush = new SolidBrush(color);
-			g.DrawString(text, new System.Drawing.Font(csInfo.FontName, (float)fontSize, FontStyle.Bold, GraphicsUnit.Pixel), brush, 0f, (float)(pic.Height / 2 - (int)(height / 2f)));
+			g.DrawString(text, font, brush, 0f, (float)(pic.Height / 2 - (int)(height / 2f)));
 			brush.Dispose();
 			font.Dispose();
 		}
