@@ -163,6 +163,39 @@ namespace Tests
             Assert.NotEqual("9.9.9.9", csINI.getINI("userinfo", "filever"));
         }
 
+        [Theory]
+        [InlineData("a.txt", "[sizeinfo]\r\n")]
+        [InlineData("ab", null)]
+        public void AListedFileThatFailsStopsTheUpdateBeforeTheVersionIsRecorded(string name, string sizes)
+        {
+            File.WriteAllText(Path.Combine(app, name), "old");
+            Serve(name + "=APP_DIR\r\n", name, "new content");
+            // Without a listed size; or a name too short for the ".new" check of path_Check.
+            if (sizes != null) { File.WriteAllText(Path.Combine(site, "filedate.ini"), sizes); }
+
+            using (frmMain form = new frmMain())
+            {
+                Call(form, "UpdateStart");
+            }
+
+            Assert.Equal("old", Read(name));
+            Assert.NotEqual("9.9.9.9", csINI.getINI("userinfo", "filever"));
+        }
+
+        [Fact]
+        public void DownloadReportsAFailedSizeRequestInsteadOfWritingAnEmptyFile()
+        {
+            Serve("a.txt=APP_DIR\r\n", "a.txt", "new a");
+            string target = Path.Combine(root, "a.txt");
+            using (frmMain form = new frmMain())
+            {
+                server.Stop();
+                form.download(csInfo.ServerSite + "/data/a.txt", target);
+                Assert.NotEqual("", typeof(frmMain).GetField("User_Download_ErrStr", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form));
+            }
+            Assert.False(File.Exists(target));
+        }
+
         [Fact]
         public void UserUpdateFileCheckComparesTheInstalledFileWithItsListedSize()
         {
