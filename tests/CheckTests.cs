@@ -447,6 +447,11 @@ namespace Tests
 
             Assert.False(page.Http);
             Assert.False(csNasInfo.HttpTestState);
+
+            // Case 4 keeps selectNas as entered by hand, which has no DDNS name at all.
+            csNasInfo.RouteCase = 4;
+            csNasInfo.selectNas = new NasData { Section = csNasInfo.selectNas.Section, IpAddress = "127.0.0.12" };
+            Assert.False(Check(true, false, false, false).Http);
         }
     }
 }

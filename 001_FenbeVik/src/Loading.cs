@@ -61,6 +61,7 @@ namespace FenbeVik {
 			for(int i = 0; i < path.Count; i++) {
 				img[i] = new Bitmap(path[i]);
 			}
+			this.Disposed += delegate { foreach(Bitmap b in img) b.Dispose(); };
 			
 			this.timer.Tick += delegate(object o, EventArgs e) {
 				if(index >= path.Count) index = 0;
@@ -77,6 +78,7 @@ namespace FenbeVik {
 			// This variant is taller so the cancel button fits below the animation.
 			this.Height = 233;
 			this.pbLoading.Location = new Point(70, 83);
+			this.BackgroundImage.Dispose();
 			this.BackgroundImage = new Bitmap(csImagePath.Loading_Back2);
 
 			imgButton but = new imgButton();
@@ -118,6 +120,7 @@ namespace FenbeVik {
 			for(int i = 0; i < path.Count; i++) {
 				img[i] = new Bitmap(path[i]);
 			}
+			this.Disposed += delegate { foreach(Bitmap b in img) b.Dispose(); };
 
 			this.timer.Tick += delegate(object o, EventArgs e) {
 				if(index >= path.Count) index = 0;
@@ -149,6 +152,7 @@ namespace FenbeVik {
 			for(int i = 0; i < path.Count; i++) {
 				img[i] = new Bitmap(path[i]);
 			}
+			this.Disposed += delegate { foreach(Bitmap b in img) b.Dispose(); };
 
 			this.timer.Tick += delegate(object o, EventArgs e) {
 				if(index >= path.Count) index = 0;
@@ -167,7 +171,9 @@ namespace FenbeVik {
 
 			this.FormClosing += Loading_FormClosing;
 			// The checks run on a pool thread. Page results reach the UI through Invoke, and the
-			// dialog closes through the state flag.
+			// dialog closes through the state flag. The handle is made first, so that Invoke also
+			// works when the checks end before the dialog is shown.
+			this.CreateHandle();
 			System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(this.CheckProt));
 		}
 
@@ -193,9 +199,9 @@ namespace FenbeVik {
 					}
 				} catch {
 				}
-				// A DDNS name of 10 characters or fewer counts as unusable, and every check is
-				// reported as failed.
-				if(csNasInfo.selectNas.DDNS.Length > 10) {
+				// A DDNS name of 10 characters or fewer, or none, counts as unusable, and every
+				// check is reported as failed.
+				if((csNasInfo.selectNas.DDNS ?? "").Length > 10) {
 					if(csNasInfo.CheckList.Http) {
 						bool flag = false;
 						// HTTP tries TestHttpPort first and falls back to port 8000 only if that
@@ -408,6 +414,7 @@ namespace FenbeVik {
 		}
 
 		protected override void OnFormClosing(FormClosingEventArgs e) {
+			base.OnFormClosing(e);
 			if(this.Exit == 0) e.Cancel = true;
 		}
 
@@ -503,6 +510,7 @@ namespace FenbeVik {
 			for(int i = 0; i < path.Count; i++) {
 				img[i] = new Bitmap(path[i]);
 			}
+			this.Disposed += delegate { foreach(Bitmap b in img) b.Dispose(); };
 
 			this.timer.Tick += delegate(object o, EventArgs e) {
 				if(index >= path.Count) index = 0;

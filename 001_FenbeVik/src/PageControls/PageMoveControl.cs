@@ -174,6 +174,8 @@ namespace FenbeVik.PageControls
                         for (int i = 0; i < cache.Length; i++)
                         {
                             mf.subPage.Controls.Remove(cache[i]);
+                            // Disposed once the current event (often the old page's own click) is done.
+                            if (cache[i] != null) mf.BeginInvoke(new MethodInvoker(cache[i].Dispose));
                             cache[i] = null;
                         }
                         FormClose();
@@ -194,10 +196,11 @@ namespace FenbeVik.PageControls
         private void FormClose()
         {
             // This closes every window except Main, including help windows. Loading gets Result
-            // −10 and ExitBlock false before it closes.
+            // −10 and ExitBlock false before it closes. The walk goes backwards, since a closed
+            // window leaves the collection.
             FormCollection forms = Application.OpenForms;
 
-            for (int i = 0; i < forms.Count; i++)
+            for (int i = forms.Count - 1; i >= 0; i--)
             {
                 if (forms[i] is Loading)
                 {

@@ -253,12 +253,12 @@ namespace FenbeVik.PageControls {
 
         private void pbMessage2_Paint(object sender, PaintEventArgs e)
         {
-            csGraphic.DrawCenterStringLines(this.pbMessage1, e.Graphics, csXmlData.GetLangXml("ucnascasechange", "message_4"), 14, Color.Black, false);
+            csGraphic.DrawCenterStringLines(this.pbMessage2, e.Graphics, csXmlData.GetLangXml("ucnascasechange", "message_4"), 14, Color.Black, false);
         }
 
         private void pictureBox1_Paint(object sender, PaintEventArgs e)
         {
-            csGraphic.DrawCenterStringLines(this.pbMessage1, e.Graphics, csXmlData.GetLangXml("ucnascasechange", "message_3"), 14, Color.Black, false);
+            csGraphic.DrawCenterStringLines(this.pictureBox1, e.Graphics, csXmlData.GetLangXml("ucnascasechange", "message_3"), 14, Color.Black, false);
         }
     }
 }

@@ -54,6 +54,18 @@ namespace FenbeVik.PageControls
             {
                 components.Dispose();
             }
+            // The shared status keeps no handler of a closed page, and the pictures loaded in the
+            // constructor are released.
+            if (disposing)
+            {
+                csNasInfo.RouteOnePForwardStatus.Datachanged -= new csNasInfo.Datachange(Datachanged);
+                csNasInfo.RouteTwoPForwardStatus.Datachanged -= new csNasInfo.Datachange(Datachanged);
+                this.pbIcon1.Image.Dispose();
+                this.pbIcon2.Image.Dispose();
+                this.pbIcon3.Image.Dispose();
+                this.plTitle.BackgroundImage.Dispose();
+                this.plBottom.BackgroundImage.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -404,10 +416,12 @@ namespace FenbeVik.PageControls
                         this.pControl.btnPrev.Enabled = false;
                         if (csNasInfo.RouteNo == 1)
                         {
+                            csNasInfo.RouteOnePForwardStatus.Datachanged -= new csNasInfo.Datachange(Datachanged);
                             csNasInfo.RouteOnePForwardStatus.Datachanged += new csNasInfo.Datachange(Datachanged);
                         }
                         else if (csNasInfo.RouteNo == 2)
                         {
+                            csNasInfo.RouteTwoPForwardStatus.Datachanged -= new csNasInfo.Datachange(Datachanged);
                             csNasInfo.RouteTwoPForwardStatus.Datachanged += new csNasInfo.Datachange(Datachanged);
                         }
 

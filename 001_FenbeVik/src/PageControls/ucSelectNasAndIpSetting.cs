@@ -349,8 +349,10 @@ namespace FenbeVik.PageControls
             }
 
             // The edited values are written into the selected NasData and saved to the ini file
-            // before the device call is queued, whatever result it returns.
+            // before the device call is queued. If the device does not take them, the values it
+            // keeps are put back before SetNasResult runs.
             NasData currentNas = GetSelectNas();
+            NasData oldNas = currentNas;
             currentNas.IpAddress = ibIpAddress.Text;
             currentNas.SubNetMask = ibSubnetMask.Text;
             currentNas.Gateway = ibGateway.Text;
@@ -372,6 +374,7 @@ namespace FenbeVik.PageControls
             btnWebMenu.Visible = false;
             btnNetFolder.Visible = false;
             loading.Show(this);
+            loading.FormClosed += (s, ev) => { if (loading.Result != 1) csIniData.SetNas(oldNas); };
             loading.FormClosed += new FormClosedEventHandler(SetNasResult);
         }
 
@@ -997,6 +1000,7 @@ namespace FenbeVik.PageControls
             {
                 components.Dispose();
             }
+            if (disposing) watcher.Dispose();
             base.Dispose(disposing);
         }
 

@@ -19,11 +19,12 @@ namespace FenbeVik.imgColtrol
         public ButtonExit()
         {
             this.InitializeComponent();
-            this.img.Image = new Bitmap(csImagePath.BtnFinish);
+            Bitmap normal = new Bitmap(csImagePath.BtnFinish), over = new Bitmap(csImagePath.BtnFinish_Over);
+            this.img.Image = normal;
             // Swap to the highlighted image while the pointer is over the button, and restore it
             // on leave.
-            this.img.MouseEnter += new EventHandler((object s, EventArgs e) => this.img.Image = new Bitmap(csImagePath.BtnFinish_Over));
-            this.img.MouseLeave += new EventHandler((object s, EventArgs e) => this.img.Image = new Bitmap(csImagePath.BtnFinish));
+            this.img.MouseEnter += new EventHandler((object s, EventArgs e) => this.img.Image = over);
+            this.img.MouseLeave += new EventHandler((object s, EventArgs e) => this.img.Image = normal);
             // The picture fills the whole control, so its clicks are raised as this control's
             // Click.
             this.img.Click += new EventHandler((object s, EventArgs e) => this.OnClick(e));

@@ -20,23 +20,25 @@ namespace FenbeVik.imgColtrol
         /// </summary>
         private void imgButton3_Load(object sender, EventArgs e)
         {
-            img1.BackgroundImage = new Bitmap(csImagePath.Btn2_Left);
-            pbText.BackgroundImage = new Bitmap(csImagePath.Btn2_Center);
-            img2.BackgroundImage = new Bitmap(csImagePath.Btn2_Right);
+            Bitmap left = new Bitmap(csImagePath.Btn2_Left), center = new Bitmap(csImagePath.Btn2_Center), right = new Bitmap(csImagePath.Btn2_Right);
+            Bitmap overLeft = new Bitmap(csImagePath.Btn2_Over_Left), overCenter = new Bitmap(csImagePath.Btn2_Over_Center), overRight = new Bitmap(csImagePath.Btn2_Over_Right);
+            img1.BackgroundImage = left;
+            pbText.BackgroundImage = center;
+            img2.BackgroundImage = right;
 
             // All three parts switch together, so the left cap, centre and right cap always match.
             this.MouseEnter += delegate(Object s, EventArgs ev)
             {
-                img1.BackgroundImage = new Bitmap(csImagePath.Btn2_Over_Left);
-                pbText.BackgroundImage = new Bitmap(csImagePath.Btn2_Over_Center);
-                img2.BackgroundImage = new Bitmap(csImagePath.Btn2_Over_Right);
+                img1.BackgroundImage = overLeft;
+                pbText.BackgroundImage = overCenter;
+                img2.BackgroundImage = overRight;
 
             };
             this.MouseLeave += delegate(Object s, EventArgs ev)
             {
-                img1.BackgroundImage = new Bitmap(csImagePath.Btn2_Left);
-                pbText.BackgroundImage = new Bitmap(csImagePath.Btn2_Center);
-                img2.BackgroundImage = new Bitmap(csImagePath.Btn2_Right);
+                img1.BackgroundImage = left;
+                pbText.BackgroundImage = center;
+                img2.BackgroundImage = right;
             };
         }
 

@@ -10,15 +10,17 @@ namespace FenbeVik.imgColtrol
         public imgIpTextBox()
         {
             this.InitializeComponent();
-            this.pbBack.Image = new Bitmap(csImagePath.TextBox);
-            this.pbBack.Image = new Bitmap(csImagePath.TextBox_Disabled);
+            // Each picture is loaded once and shared by the state changes below.
+            Bitmap normal = new Bitmap(csImagePath.TextBox), focus = new Bitmap(csImagePath.TextBox_Focus), disabled = new Bitmap(csImagePath.TextBox_Disabled);
+            this.pbBack.Image = normal;
+            if (!this.textBox1.Enabled) this.pbBack.Image = disabled;
             // The background picture follows the inner IP control's state: the focus image while
             // focused, the normal image otherwise, and the disabled image when disabled.
             this.textBox1.GotFocus += delegate (object s, EventArgs e) {
-                this.pbBack.Image = new Bitmap(csImagePath.TextBox_Focus);
+                this.pbBack.Image = focus;
             };
             this.textBox1.LostFocus += delegate (object s, EventArgs e) {
-                this.pbBack.Image = new Bitmap(csImagePath.TextBox);
+                this.pbBack.Image = normal;
             };
             // Disabled uses a light gray fill of 240,240,240 with the disabled background image.
             // Enabling restores white and the normal image.
@@ -26,12 +28,12 @@ namespace FenbeVik.imgColtrol
                 if (this.textBox1.Enabled)
                 {
                     this.textBox1.BackColor = Color.White;
-                    this.pbBack.Image = new Bitmap(csImagePath.TextBox);
+                    this.pbBack.Image = normal;
                 }
                 else
                 {
                     this.textBox1.BackColor = Color.FromArgb(240, 240, 240);
-                    this.pbBack.Image = new Bitmap(csImagePath.TextBox_Disabled);
+                    this.pbBack.Image = disabled;
                 }
             };
         }

@@ -37,18 +37,19 @@ namespace FenbeVik.imgColtrol
         public imgTextBox3()
         {
             this.InitializeComponent();
-            // A fresh Bitmap is loaded from the image path on every state change.
-            this.pbBack.BackgroundImage = new Bitmap(csImagePath.TextBox3);
+            // Both frame pictures for focus changes are loaded once and shared.
+            Bitmap normal = new Bitmap(csImagePath.TextBox3), focus = new Bitmap(csImagePath.TextBox3_Focus);
+            this.pbBack.BackgroundImage = normal;
 
             // Focus on the inner IP control swaps the frame image to its focused look.
             this.ipAddress.GotFocus += (s, e) =>
                 {
-                    this.pbBack.BackgroundImage = new Bitmap(csImagePath.TextBox3_Focus);
+                    this.pbBack.BackgroundImage = focus;
                 };
             this.ipAddress.BackColor = Color.White;
             this.ipAddress.LostFocus += (s, e) =>
                 {
-                    this.pbBack.BackgroundImage = new Bitmap(csImagePath.TextBox3);
+                    this.pbBack.BackgroundImage = normal;
                     // Re-raises LostFocus on this control so owners see focus leaving the inner IP
                     // control.
                     this.OnLostFocus(e);

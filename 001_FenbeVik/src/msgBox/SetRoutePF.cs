@@ -92,6 +92,7 @@ namespace FenbeVik.MsgBox
                     }
                 };
             tm.Start();
+            this.FormClosed += (s, e) => tm.Dispose();
         }
 
         #endregion

@@ -183,11 +183,11 @@ namespace FenbeVik.msgBox
             switch (lang)
             {
                 case "Deu":
-                    csGraphic.DrawCenterStringBold(this.pbMessage, e.Graphics, csXmlData.GetLangXml("wfpasswordbox", "message_2"), 14, Color.White, true);            
+                    csGraphic.DrawCenterStringBold(this.pbTitle, e.Graphics, csXmlData.GetLangXml("wfpasswordbox", "message_2"), 14, Color.White, true);            
                     break;
             
                 default:
-                    csGraphic.DrawCenterStringBold(this.pbMessage, e.Graphics, csXmlData.GetLangXml("wfpasswordbox", "message_2"), 20, Color.White, true);
+                    csGraphic.DrawCenterStringBold(this.pbTitle, e.Graphics, csXmlData.GetLangXml("wfpasswordbox", "message_2"), 20, Color.White, true);
                     break;
             }
         }
