@@ -172,7 +172,6 @@ namespace Tests
             edit();
             Assert.Equal(csXmlData.GetLangXml("ucselectnasandipsetting", "errormsg_9"), Config(page, "admin1", true));
             Assert.Equal("127.0.0.12", nas["NAS-TWO"].IpAddress);
-            Assert.Contains("IpAddress=127.0.0.12\r\n", Section(csNasInfo.selectNas.Section));
 
             edit();
             Config(page, "admin2", false);

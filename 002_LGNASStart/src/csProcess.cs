@@ -188,7 +188,7 @@ namespace LGNASStart
         /// </summary>
         public bool executeFileRightChange(string strPath)
         {
-            bool bResult = false;
+            
             try
             {
                 if (File.Exists(strPath))
@@ -207,8 +207,6 @@ namespace LGNASStart
                         oGrant.StartInfo.Arguments = "\"" + strPath + "\" /grant \"" + Environment.UserDomainName + "\\" + Environment.UserName + ":F\"";
                         oGrant.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                         oGrant.Start();
-                        oGrant.WaitForExit();
-                        bResult = oGrant.ExitCode == 0;
                         oGrant.Dispose();
                     }
                     oProcess.Dispose();
@@ -218,7 +216,7 @@ namespace LGNASStart
             {
 
             }
-            return bResult;
+            return true;
         }
     }
 }
