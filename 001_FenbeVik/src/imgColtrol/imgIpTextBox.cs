@@ -13,7 +13,6 @@ namespace FenbeVik.imgColtrol
             // Each picture is loaded once and shared by the state changes below.
             Bitmap normal = new Bitmap(csImagePath.TextBox), focus = new Bitmap(csImagePath.TextBox_Focus), disabled = new Bitmap(csImagePath.TextBox_Disabled);
             this.pbBack.Image = normal;
-            if (!this.textBox1.Enabled) this.pbBack.Image = disabled;
             // The background picture follows the inner IP control's state: the focus image while
             // focused, the normal image otherwise, and the disabled image when disabled.
             this.textBox1.GotFocus += delegate (object s, EventArgs e) {
